@@ -148,21 +148,21 @@ namespace CTHYPERLINKLib {
             }
         }
         
-        public void MouseUp(short a, short b, int c, int d) {
+        public void MouseUp(short Button, short Shift, int x, int y) {
             if (this.m_MouseUpDelegate != null) {
-                this.m_MouseUpDelegate(a, b, c, d);
+                this.m_MouseUpDelegate(Button, Shift, x, y);
             }
         }
         
-        public void MouseMove(short a, short b, int c, int d) {
+        public void MouseMove(short Button, short Shift, int x, int y) {
             if (this.m_MouseMoveDelegate != null) {
-                this.m_MouseMoveDelegate(a, b, c, d);
+                this.m_MouseMoveDelegate(Button, Shift, x, y);
             }
         }
         
-        public void MouseDown(short a, short b, int c, int d) {
+        public void MouseDown(short Button, short Shift, int x, int y) {
             if (this.m_MouseDownDelegate != null) {
-                this.m_MouseDownDelegate(a, b, c, d);
+                this.m_MouseDownDelegate(Button, Shift, x, y);
             }
         }
         
