@@ -196,7 +196,6 @@ namespace CTHYPERLINKLib {
         private System.Runtime.InteropServices.UCOMIConnectionPoint m_ConnectionPoint;
         
         private void Init() {
-            System.Runtime.InteropServices.UCOMIConnectionPoint pCP = null;
             System.Guid g = new System.Guid(new byte[] {
                     197,
                     197,
@@ -215,10 +214,9 @@ namespace CTHYPERLINKLib {
                     100,
                     18});
             // Looks up the connection point for the event interface whose IID is built from the
-            // bytes above; if the container has no such point, pCP stays null and the Advise calls
-            // below would fail on a null reference.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = pCP;
+            // bytes above; if the container has no such point, m_ConnectionPoint stays null and the
+            // Advise calls of the add methods would fail on a null reference.
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
             // A fresh list is made on every Init, so any sink helpers from an earlier connection
             // are not carried over; Init only runs while m_ConnectionPoint is null.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
