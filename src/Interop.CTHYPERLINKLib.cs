@@ -230,14 +230,12 @@ namespace CTHYPERLINKLib {
                     this.Init();
                 }
                 _DCtHyperLinkEvents_SinkHelper helper = new _DCtHyperLinkEvents_SinkHelper();
-                int cookie = 0;
                 // Advise is called before the delegate is stored, so if the control raises an
                 // event during Advise the helper finds a null delegate and does nothing. Each add
                 // makes its own helper and cookie, even for a handler already added.
-                m_ConnectionPoint.Advise(helper, out cookie);
                 // The cookie is kept on the helper because Unadvise needs exactly this value to
                 // break this one connection.
-                helper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_MouseOnDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -287,9 +285,7 @@ namespace CTHYPERLINKLib {
                     this.Init();
                 }
                 _DCtHyperLinkEvents_SinkHelper helper = new _DCtHyperLinkEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_MouseUpDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -325,9 +321,7 @@ namespace CTHYPERLINKLib {
                     this.Init();
                 }
                 _DCtHyperLinkEvents_SinkHelper helper = new _DCtHyperLinkEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_MouseMoveDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -363,9 +357,7 @@ namespace CTHYPERLINKLib {
                     this.Init();
                 }
                 _DCtHyperLinkEvents_SinkHelper helper = new _DCtHyperLinkEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_MouseDownDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -401,9 +393,7 @@ namespace CTHYPERLINKLib {
                     this.Init();
                 }
                 _DCtHyperLinkEvents_SinkHelper helper = new _DCtHyperLinkEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_DblClickDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -439,9 +429,7 @@ namespace CTHYPERLINKLib {
                     this.Init();
                 }
                 _DCtHyperLinkEvents_SinkHelper helper = new _DCtHyperLinkEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_ClickDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
